@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 internal class ListNode
   {
-   public Appointment data;
+   public Calendar_Ver_1.Appointment data;
    public ListNode next;
    
     public ListNode()
@@ -23,9 +23,9 @@ internal class List
   public List()
     {  //construct an empty list
     headnode = new ListNode();
-    headnode.data = new Appointment();
+    headnode.data = new Calendar_Ver_1.Appointment();
     tailnode = new ListNode();
-    tailnode.data = new Appointment();
+    tailnode.data = new Calendar_Ver_1.Appointment();
     headnode.next = tailnode;
     // The tail points at itself, so stepping past the end stays on the tail instead of hitting
     // null.
@@ -91,10 +91,10 @@ public int list_length()
   }
  
  /// <summary>
- /// Returns 1 if an appointment matching by name and date exists, otherwise 0. The n argument is
- /// not used.
+ /// Returns 1 if an appointment that equals k (name, date, both descriptions and alarm flag)
+ /// exists, otherwise 0. The n argument is not used.
  /// </summary>
- public int search(Appointment k, int n)
+ public int search(Calendar_Ver_1.Appointment k, int n)
    {
  try {if (list_length()>0)
         {  throw new OutOfRange();}
@@ -154,6 +154,7 @@ return  mystring;}
    string sth1;
    string stm1;
    int et_hr;
+   int uid = 0;
 
    p=headnode.next; 
        p=headnode.next;
@@ -171,7 +172,7 @@ return  mystring;}
 
 
       mystring += "BEGIN:VEVENT\n";
-      mystring += "DTSTART;VALUE=DATE:";
+      mystring += "DTSTART:";
       mystring += p.data.get_year();
       mystring += mom1;
       mystring += dar1;
@@ -185,14 +186,9 @@ return  mystring;}
       mystring +="DESCRIPTION:";
       mystring += p.data.get_long_description();
       mystring +="\n";
-      mystring +="DTEND;VALUE=DATE:";
-      mystring += p.data.get_year();
-      mystring += mom1;
-      mystring += dar1;
-      mystring +="\n"; 
       mystring +="SUMMARY:";
       mystring += p.data.get_name();                        
-      mystring +="\nUID:BC9889BE-242F-11D8-91BD-000A958A3252\n";
+      mystring +="\nUID:BC9889BE-242F-11D8-91BD-000A958A3252-" + (++uid) + "\n";
       mystring +="DTSTAMP:";
       mystring += p.data.get_year();
       mystring += mom1;

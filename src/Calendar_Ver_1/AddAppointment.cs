@@ -85,6 +85,7 @@ namespace Calendar_Ver_1
 			// 
 			// btn_accept
 			// 
+			this.btn_accept.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btn_accept.Enabled = false;
 			this.btn_accept.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.btn_accept.Location = new System.Drawing.Point(88, 208);
@@ -170,7 +171,7 @@ namespace Calendar_Ver_1
 		private void AddAppointment_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Image img = Image.FromFile(Application.StartupPath + "\\Images\\aqua_bg.bmp");
+			Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp");
 			g.DrawImage(img, 0, 0, 600, 400);
 		}
 

@@ -116,6 +116,7 @@ namespace Calendar_Ver_1
 			// 
 			// btn_add
 			// 
+			this.btn_add.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btn_add.Enabled = false;
 			this.btn_add.Location = new System.Drawing.Point(24, 112);
 			this.btn_add.Name = "btn_add";
@@ -126,6 +127,7 @@ namespace Calendar_Ver_1
 			// 
 			// btn_cancel
 			// 
+			this.btn_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.btn_cancel.Location = new System.Drawing.Point(160, 112);
 			this.btn_cancel.Name = "btn_cancel";
 			this.btn_cancel.Size = new System.Drawing.Size(128, 24);
@@ -182,7 +184,7 @@ namespace Calendar_Ver_1
 		private void AddCalendar_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Image img = Image.FromFile(Application.StartupPath + "\\Images\\aqua_bg.bmp");
+			Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp");
 			g.DrawImage(img, 0, 0, 600, 400);
 		}
 

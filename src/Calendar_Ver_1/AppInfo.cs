@@ -292,7 +292,7 @@ namespace Calendar_Ver_1
 		private void AppInfo_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Image img = Image.FromFile(Application.StartupPath + "\\Images\\aqua_bg.bmp");
+			Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp");
 			g.DrawImage(img, 0, 0, 600, 400);
 		}
 
