@@ -153,7 +153,7 @@ return  mystring;}
    string dar1;
    string sth1;
    string stm1;
-   int et_hr;
+   int et_min;
    int uid = 0;
 
    p=headnode.next; 
@@ -166,9 +166,9 @@ return  mystring;}
       sth1 = String.Format("{0:0#}",p.data.get_start_hour());
       stm1 = String.Format("{0:0#}",p.data.get_start_minute());
       
-      // The duration is whole hours from the hour fields only. 9:30 to 11:15 gives PT2H, and
-      // minutes are ignored.
-      et_hr = p.data.get_end_hour() - p.data.get_start_hour();
+      // The duration in minutes, so 9:30 to 11:15 gives PT105M.
+      et_min = (p.data.get_end_hour() * 60 + p.data.get_end_minute()) -
+        (p.data.get_start_hour() * 60 + p.data.get_start_minute());
 
 
       mystring += "BEGIN:VEVENT\n";
@@ -181,8 +181,8 @@ return  mystring;}
       mystring += stm1;
       mystring += "00\n";
       mystring += "DURATION:PT";
-      mystring += et_hr;
-      mystring += "H\n"; 
+      mystring += et_min;
+      mystring += "M\n"; 
       mystring +="DESCRIPTION:";
       mystring += p.data.get_long_description();
       mystring +="\n";

@@ -225,14 +225,14 @@ namespace Calendar_Ver_1
 		private void pic_start_bottom_Click(object sender, System.EventArgs e)
 		{
 		
-			if (start_minute == 0)
+			if (start_minute == 30)
 			{
-				start_minute = 30;
-			}
-			else
-			{
-				if (start_hour > 0) start_hour--;
 				start_minute = 0;
+			}
+			else if (start_hour > 0)
+			{
+				start_hour--;
+				start_minute = 30;
 				if (start_hour == end_hour)
 				{
 					start_minute = end_minute = 30;
@@ -269,14 +269,14 @@ namespace Calendar_Ver_1
 		{
 			if (end_hour > start_hour)
 			{
-				if (end_minute == 0)
+				if (end_minute == 30)
 				{
-					end_minute = 30;
+					end_minute = 0;
 				}
 				else
 				{
 					end_hour --;
-					end_minute = 0;
+					end_minute = 30;
 					if (start_hour == end_hour)
 					{
 						start_minute = 0;

@@ -29,11 +29,10 @@ namespace Calendar_Ver_1 {
 		/// </summary>
 		public Appointment() {
 			this.name = "New Appointment"; 
-			// Today is read three times. A call that runs across midnight could mix parts of two
-			// dates, for example the year from 31 Dec and the month and day from 1 Jan.
-			this.year = System.DateTime.Today.Year; 
-			this.month = System.DateTime.Today.Month; 
-			this.day = System.DateTime.Today.Day; 
+			System.DateTime today = System.DateTime.Today;
+			this.year = today.Year; 
+			this.month = today.Month; 
+			this.day = today.Day; 
 			this.short_description = "..."; 
 			this.long_description = "..."; 
 			this.set_alarm = false; 

@@ -115,5 +115,55 @@ namespace Calendar_Ver_1.Tests
 			Assert.False(Ui.find<Button>(info, "btn_delete_app").Enabled);
 			info.Close();
 		}
+
+		[Fact]
+		public void AppInfo_arrows_step_half_hours_within_their_bounds()
+		{
+			AppInfo info = open_info("Dentist");
+			PictureBox start_top = Ui.find<PictureBox>(info, "pic_start_top");
+			PictureBox start_bottom = Ui.find<PictureBox>(info, "pic_start_bottom");
+			PictureBox end_top = Ui.find<PictureBox>(info, "pic_end_top");
+			PictureBox end_bottom = Ui.find<PictureBox>(info, "pic_end_bottom");
+			Label start = Ui.find<Label>(info, "lbl_start_time");
+			Label end = Ui.find<Label>(info, "lbl_end_time");
+
+			Ui.raise(start_top, "OnClick");
+			Assert.Equal("Start time: 09:30", start.Text);
+			Ui.raise(start_top, "OnClick");
+			Assert.Equal("Start time: 10:00", start.Text);
+			Assert.Equal("End time: 10:30", end.Text);
+			Ui.raise(start_top, "OnClick");
+			Assert.Equal("Start time: 10:00", start.Text);
+
+			Ui.raise(start_bottom, "OnClick");
+			Assert.Equal("Start time: 09:30", start.Text);
+			Ui.raise(start_bottom, "OnClick");
+			Assert.Equal("Start time: 09:00", start.Text);
+			Ui.raise(start_bottom, "OnClick");
+			Assert.Equal("Start time: 08:30", start.Text);
+
+			Ui.raise(end_top, "OnClick");
+			Assert.Equal("End time: 11:00", end.Text);
+			Ui.raise(end_top, "OnClick");
+			Assert.Equal("End time: 11:30", end.Text);
+
+			Ui.raise(end_bottom, "OnClick");
+			Assert.Equal("End time: 11:00", end.Text);
+			Ui.raise(end_bottom, "OnClick");
+			Assert.Equal("End time: 10:30", end.Text);
+			for (int i = 0; i < 4; i++)
+				Ui.raise(end_bottom, "OnClick");
+			Assert.Equal("Start time: 08:00", start.Text);
+			Assert.Equal("End time: 08:30", end.Text);
+			Ui.raise(end_bottom, "OnClick");
+			Assert.Equal("End time: 08:30", end.Text);
+
+			info.start_hour = 0;
+			info.start_minute = 30;
+			Ui.raise(start_bottom, "OnClick");
+			Ui.raise(start_bottom, "OnClick");
+			Assert.Equal("Start time: 00:00", start.Text);
+			info.Close();
+		}
 	}
 }

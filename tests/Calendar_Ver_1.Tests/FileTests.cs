@@ -27,22 +27,25 @@ namespace Calendar_Ver_1.Tests
 		}
 
 		[Fact]
-		public void Export_iCal_writes_one_event_per_appointment()
+		public void Export_iCal_writes_one_event_per_appointment_with_minutes_in_its_duration()
 		{
 			string file = temp_file();
 			Ui.run(form =>
 			{
 				Appointment dentist = Ui.add_appointment(form, 9, "Dentist", "Checkup");
 				dentist.set_start_minute(30);
+				dentist.set_end_hour(11);
 				Appointment meeting = Ui.add_appointment(form, 10, "Meeting", "Team");
+				meeting.set_end_hour(10);
+				meeting.set_end_minute(30);
 				form.export_ics(file);
 			});
 			string ics = File.ReadAllText(file);
 			File.Delete(file);
 			string day = DateTime.Today.ToString("yyyyMMdd");
 			Assert.Equal(2, Regex.Matches(ics, "BEGIN:VEVENT").Count);
-			Assert.Contains("DTSTART:" + day + "T093000\nDURATION:PT1H\nDESCRIPTION:Checkup\nSUMMARY:Dentist\n", ics);
-			Assert.Contains("DTSTART:" + day + "T100000\nDURATION:PT1H\nDESCRIPTION:Team\nSUMMARY:Meeting\n", ics);
+			Assert.Contains("DTSTART:" + day + "T093000\nDURATION:PT90M\nDESCRIPTION:Checkup\nSUMMARY:Dentist\n", ics);
+			Assert.Contains("DTSTART:" + day + "T100000\nDURATION:PT30M\nDESCRIPTION:Team\nSUMMARY:Meeting\n", ics);
 			Assert.Equal(2, Regex.Matches(ics, "UID:(.*)\n").Cast<Match>().Select(m => m.Value).Distinct().Count());
 		}
 
