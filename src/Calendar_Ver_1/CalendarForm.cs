@@ -241,6 +241,13 @@ namespace Calendar_Ver_1
 			}
 		}
 
+		private void insert_at_end(Appointment app)
+		{
+			ListNode node = new ListNode();
+			node.data = app;
+			app_list.insert_node(node, app_list.list_length());
+		}
+
 		private int get_hour()
 		{
 			if (lst_hours.SelectedIndices.Count == 0)
@@ -264,9 +271,7 @@ namespace Calendar_Ver_1
 					cal_data.get_day_number(), "...", add.description, false, hour, 0, hour + 1, 0,
 					cal_data.get_day_name(), hour, cal_color);
 				app.set_cal_name(cal_name);
-				ListNode node = new ListNode();
-				node.data = app;
-				app_list.insert_node(node, app_list.list_length());
+				insert_at_end(app);
 				show_grid();
 			}
 		}
@@ -398,11 +403,7 @@ namespace Calendar_Ver_1
 				app.set_cal_name(lines[i + 11]);
 				app.set_alarm_minute(int.Parse(lines[i + 15]));
 				if (app_list.search(app, 0) == 0)
-				{
-					ListNode node = new ListNode();
-					node.data = app;
-					app_list.insert_node(node, app_list.list_length());
-				}
+					insert_at_end(app);
 			}
 			show_grid();
 		}

@@ -120,49 +120,33 @@ namespace Calendar_Ver_1.Tests
 		public void AppInfo_arrows_step_half_hours_within_their_bounds()
 		{
 			AppInfo info = open_info("Dentist");
-			PictureBox start_top = Ui.find<PictureBox>(info, "pic_start_top");
-			PictureBox start_bottom = Ui.find<PictureBox>(info, "pic_start_bottom");
-			PictureBox end_top = Ui.find<PictureBox>(info, "pic_end_top");
-			PictureBox end_bottom = Ui.find<PictureBox>(info, "pic_end_bottom");
-			Label start = Ui.find<Label>(info, "lbl_start_time");
-			Label end = Ui.find<Label>(info, "lbl_end_time");
-
-			Ui.raise(start_top, "OnClick");
-			Assert.Equal("Start time: 09:30", start.Text);
-			Ui.raise(start_top, "OnClick");
-			Assert.Equal("Start time: 10:00", start.Text);
-			Assert.Equal("End time: 10:30", end.Text);
-			Ui.raise(start_top, "OnClick");
-			Assert.Equal("Start time: 10:00", start.Text);
-
-			Ui.raise(start_bottom, "OnClick");
-			Assert.Equal("Start time: 09:30", start.Text);
-			Ui.raise(start_bottom, "OnClick");
-			Assert.Equal("Start time: 09:00", start.Text);
-			Ui.raise(start_bottom, "OnClick");
-			Assert.Equal("Start time: 08:30", start.Text);
-
-			Ui.raise(end_top, "OnClick");
-			Assert.Equal("End time: 11:00", end.Text);
-			Ui.raise(end_top, "OnClick");
-			Assert.Equal("End time: 11:30", end.Text);
-
-			Ui.raise(end_bottom, "OnClick");
-			Assert.Equal("End time: 11:00", end.Text);
-			Ui.raise(end_bottom, "OnClick");
-			Assert.Equal("End time: 10:30", end.Text);
-			for (int i = 0; i < 4; i++)
-				Ui.raise(end_bottom, "OnClick");
-			Assert.Equal("Start time: 08:00", start.Text);
-			Assert.Equal("End time: 08:30", end.Text);
-			Ui.raise(end_bottom, "OnClick");
-			Assert.Equal("End time: 08:30", end.Text);
+			Action<string, string, string> step = (arrow, label, text) =>
+			{
+				Ui.raise(Ui.find<PictureBox>(info, arrow), "OnClick");
+				Assert.Equal(text, Ui.find<Label>(info, label).Text);
+			};
+			step("pic_start_top", "lbl_start_time", "Start time: 09:30");
+			step("pic_start_top", "lbl_start_time", "Start time: 10:00");
+			Assert.Equal("End time: 10:30", Ui.find<Label>(info, "lbl_end_time").Text);
+			step("pic_start_top", "lbl_start_time", "Start time: 10:00");
+			step("pic_start_bottom", "lbl_start_time", "Start time: 09:30");
+			step("pic_start_bottom", "lbl_start_time", "Start time: 09:00");
+			step("pic_start_bottom", "lbl_start_time", "Start time: 08:30");
+			step("pic_end_top", "lbl_end_time", "End time: 11:00");
+			step("pic_end_top", "lbl_end_time", "End time: 11:30");
+			step("pic_end_bottom", "lbl_end_time", "End time: 11:00");
+			step("pic_end_bottom", "lbl_end_time", "End time: 10:30");
+			step("pic_end_bottom", "lbl_end_time", "End time: 10:00");
+			step("pic_end_bottom", "lbl_end_time", "End time: 09:30");
+			step("pic_end_bottom", "lbl_end_time", "End time: 09:00");
+			step("pic_end_bottom", "lbl_end_time", "End time: 08:30");
+			Assert.Equal("Start time: 08:00", Ui.find<Label>(info, "lbl_start_time").Text);
+			step("pic_end_bottom", "lbl_end_time", "End time: 08:30");
 
 			info.start_hour = 0;
 			info.start_minute = 30;
-			Ui.raise(start_bottom, "OnClick");
-			Ui.raise(start_bottom, "OnClick");
-			Assert.Equal("Start time: 00:00", start.Text);
+			step("pic_start_bottom", "lbl_start_time", "Start time: 00:00");
+			step("pic_start_bottom", "lbl_start_time", "Start time: 00:00");
 			info.Close();
 		}
 	}
