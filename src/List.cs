@@ -96,7 +96,7 @@ public int list_length()
  /// </summary>
  public int search(Calendar_Ver_1.Appointment k, int n)
    {
- try {if (list_length()>0)
+ try {if (list_length()==0)
         {  throw new OutOfRange();}
      }
    catch (Exception e)

@@ -184,14 +184,16 @@ namespace Calendar_Ver_1
 		private void AddCalendar_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp");
-			g.DrawImage(img, 0, 0, 600, 400);
+			using (Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp"))
+				g.DrawImage(img, 0, 0, 600, 400);
 		}
 
 		private void txt_name_TextChanged(object sender, System.EventArgs e)
 		{
 			if (txt_name.Text != "")
 				btn_add.Enabled = true;
+			else
+				btn_add.Enabled = false;
 		}
 
 		

@@ -91,8 +91,8 @@ namespace Calendar_Ver_1
 		private void Alarm_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp");
-			g.DrawImage(img, 0, 0, 600, 400);
+			using (Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp"))
+				g.DrawImage(img, 0, 0, 600, 400);
 		}
 
 		private void Alarm_Load(object sender, System.EventArgs e)

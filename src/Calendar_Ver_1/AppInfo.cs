@@ -141,7 +141,8 @@ namespace Calendar_Ver_1
 		{
 			Graphics g = e.Graphics;
 			if (pic_start_top_down)
-				g.FillRectangle(new SolidBrush(Color.FromArgb(50, 50, 50, 50)), 0,0, 15,15);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(50, 50, 50, 50)))
+					g.FillRectangle(brush, 0,0, 15,15);
 		}
 
 		private void pic_start_bottom_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -160,7 +161,8 @@ namespace Calendar_Ver_1
 		{
 			Graphics g = e.Graphics;
 			if (pic_start_bottom_down)
-				g.FillRectangle(new SolidBrush(Color.FromArgb(50, 50, 50, 50)), 0,0, 15,15);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(50, 50, 50, 50)))
+					g.FillRectangle(brush, 0,0, 15,15);
 		}
 
 		private void pic_end_top_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -179,7 +181,8 @@ namespace Calendar_Ver_1
 		{
 			Graphics g = e.Graphics;
 			if (pic_end_top_down)
-				g.FillRectangle(new SolidBrush(Color.FromArgb(50, 50, 50, 50)), 0, 0, 15,15);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(50, 50, 50, 50)))
+					g.FillRectangle(brush, 0, 0, 15,15);
 		}
 
 		private void pic_end_bottom_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -197,7 +200,8 @@ namespace Calendar_Ver_1
 		{
 			Graphics g = e.Graphics;
 			if (pic_end_bottom_down)
-				g.FillRectangle(new SolidBrush(Color.FromArgb(50, 50, 50, 50)), 0, 0, 15,15);
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(50, 50, 50, 50)))
+					g.FillRectangle(brush, 0, 0, 15,15);
 		}
 
 		private void pic_start_top_Click(object sender, System.EventArgs e)
@@ -247,7 +251,7 @@ namespace Calendar_Ver_1
 
 		private void pic_end_top_Click(object sender, System.EventArgs e)
 		{
-			if (end_minute == 0)
+			if (end_minute == 0 && end_hour < 24)
 			{
 				end_minute = 30;
 			}
@@ -292,8 +296,8 @@ namespace Calendar_Ver_1
 		private void AppInfo_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp");
-			g.DrawImage(img, 0, 0, 600, 400);
+			using (Image img = Image.FromFile(Application.StartupPath + "/Images/aqua_bg.bmp"))
+				g.DrawImage(img, 0, 0, 600, 400);
 		}
 
 		private void chk_alarm_CheckedChanged(object sender, System.EventArgs e)
@@ -317,7 +321,9 @@ namespace Calendar_Ver_1
 		private void pic_alarm_plus_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			if (alarm_plus_down) g.FillRectangle(new SolidBrush(Color.FromArgb(50, 50, 50, 50)), 0, 0, 15, 15);
+			if (alarm_plus_down)
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(50, 50, 50, 50)))
+					g.FillRectangle(brush, 0, 0, 15, 15);
 
 		}
 
@@ -336,7 +342,9 @@ namespace Calendar_Ver_1
 		private void pic_alarm_minus_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
 			Graphics g = e.Graphics;
-			if (alarm_minus_down) g.FillRectangle(new SolidBrush(Color.FromArgb(50, 50, 50, 50)), 0, 0, 15, 15);
+			if (alarm_minus_down)
+				using (SolidBrush brush = new SolidBrush(Color.FromArgb(50, 50, 50, 50)))
+					g.FillRectangle(brush, 0, 0, 15, 15);
 		}
 
 		private void pic_alarm_plus_Click(object sender, System.EventArgs e)
