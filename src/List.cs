@@ -101,9 +101,8 @@ public int list_length()
      }
    catch (Exception e)
      { Console.WriteLine("Exception :{0}",e);}
-   ListNode p=headnode;
+   ListNode p=headnode.next;
    
-   p=headnode.next; 
    // The tail sentinel holds an Appointment, so does_not_equal can run on it before the tail test
    // ends the loop.
    for(; (p.data.does_not_equal(k)) && (p!=tailnode); p=p.next)
@@ -118,10 +117,8 @@ public int list_length()
  public string show_list()
  {
    string mystring=""; 
-   ListNode p=headnode;
+   ListNode p=headnode.next;
    
-   p=headnode.next; 
-       p=headnode.next;
    for(; p !=tailnode;  p=p.next) {
       mystring += "\n";
       mystring += p.data.get_name();
@@ -148,40 +145,37 @@ return  mystring;}
  {
    string mystring = "BEGIN:VCALENDAR\n"+"VERSION:2.0\n"+"X-WR-CALNAME:Home\n"+"PRODID:-//renvetor\\, Inc//Calendar 1.0//EN\n"+
 	"X-WR-RELCALID:BC98EE02-242F-11D8-91BD-000A958A3252\n"+"X-WR-TIMEZONE:US/Pacific\n"+"CALSCALE:GREGORIAN\n"+"METHOD:PUBLISH\n"; 
-   ListNode p=headnode;
-   string mom1;
-   string dar1;
-   string sth1;
-   string stm1;
-   int et_min;
+   ListNode p=headnode.next;
+   string month_string;
+   string day_string;
+   string start_hour_string;
+   string start_minute_string;
+   int duration_minutes;
    int uid = 0;
-
-   p=headnode.next; 
-       p=headnode.next;
 
    for(; p !=tailnode;  p=p.next) {
       // Pads to two digits, so month 3 gives "03". Hour 9 with minute 5 gives "0905".
-      mom1 = String.Format("{0:0#}",p.data.get_month());
-      dar1 = String.Format("{0:0#}",p.data.get_day());
-      sth1 = String.Format("{0:0#}",p.data.get_start_hour());
-      stm1 = String.Format("{0:0#}",p.data.get_start_minute());
+      month_string = String.Format("{0:0#}",p.data.get_month());
+      day_string = String.Format("{0:0#}",p.data.get_day());
+      start_hour_string = String.Format("{0:0#}",p.data.get_start_hour());
+      start_minute_string = String.Format("{0:0#}",p.data.get_start_minute());
       
       // The duration in minutes, so 9:30 to 11:15 gives PT105M.
-      et_min = (p.data.get_end_hour() * 60 + p.data.get_end_minute()) -
+      duration_minutes = (p.data.get_end_hour() * 60 + p.data.get_end_minute()) -
         (p.data.get_start_hour() * 60 + p.data.get_start_minute());
 
 
       mystring += "BEGIN:VEVENT\n";
       mystring += "DTSTART:";
       mystring += p.data.get_year();
-      mystring += mom1;
-      mystring += dar1;
+      mystring += month_string;
+      mystring += day_string;
       mystring += "T";
-      mystring += sth1;
-      mystring += stm1;
+      mystring += start_hour_string;
+      mystring += start_minute_string;
       mystring += "00\n";
       mystring += "DURATION:PT";
-      mystring += et_min;
+      mystring += duration_minutes;
       mystring += "M\n"; 
       mystring +="DESCRIPTION:";
       mystring += p.data.get_long_description();
@@ -191,8 +185,8 @@ return  mystring;}
       mystring +="\nUID:BC9889BE-242F-11D8-91BD-000A958A3252-" + (++uid) + "\n";
       mystring +="DTSTAMP:";
       mystring += p.data.get_year();
-      mystring += mom1;
-      mystring += dar1;
+      mystring += month_string;
+      mystring += day_string;
       mystring +="T185220Z\n";      
       mystring +="END:VEVENT\n"; 
 
@@ -208,10 +202,8 @@ return  mystring;
    /// </summary>
    public string show_list_native()
  {
-  ListNode p=headnode;   
-   p=headnode.next; 
+  ListNode p=headnode.next;   
    string mystring=""; 
-	p=headnode.next;
    for(; p !=tailnode;  p=p.next) {
 	mystring += "ITEM\n";
 	mystring += p.data.get_name()+"\n";        
@@ -240,15 +232,14 @@ return  mystring;
   public ListNode get_headnode()
    { return headnode; }       
 
-  public void set_headnode( ListNode heady)
-   { headnode = heady; }
+  public void set_headnode( ListNode a_headnode)
+   { headnode = a_headnode; }
 
   /// <summary>
   /// Advances at most k steps from the head, so k of 0 returns the head sentinel.
   /// </summary>
   public ListNode get_node( int k)
-  {ListNode q = new ListNode();
-   q = headnode;
+  {ListNode q = headnode;
    for (int j=0; j<k; j++)
      {
      if (j < list_length())  {     
