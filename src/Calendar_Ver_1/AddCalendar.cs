@@ -7,7 +7,7 @@ namespace Calendar_Ver_1
 {
 	public class AddCalendar : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lbl_title;
 		private System.Windows.Forms.Label lbl_cal_name;
 		private System.Windows.Forms.Label lbl_cal_color;
 		private System.Windows.Forms.TextBox txt_name;
@@ -52,7 +52,7 @@ namespace Calendar_Ver_1
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.label1 = new System.Windows.Forms.Label();
+			this.lbl_title = new System.Windows.Forms.Label();
 			this.lbl_cal_name = new System.Windows.Forms.Label();
 			this.lbl_cal_color = new System.Windows.Forms.Label();
 			this.txt_name = new System.Windows.Forms.TextBox();
@@ -61,16 +61,16 @@ namespace Calendar_Ver_1
 			this.btn_cancel = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
-			// label1
+			// lbl_title
 			// 
-			this.label1.BackColor = System.Drawing.Color.Transparent;
-			this.label1.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.label1.Location = new System.Drawing.Point(16, 8);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(264, 24);
-			this.label1.TabIndex = 0;
-			this.label1.Text = "Add a New Calendar";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+			this.lbl_title.BackColor = System.Drawing.Color.Transparent;
+			this.lbl_title.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lbl_title.Location = new System.Drawing.Point(16, 8);
+			this.lbl_title.Name = "lbl_title";
+			this.lbl_title.Size = new System.Drawing.Size(264, 24);
+			this.lbl_title.TabIndex = 0;
+			this.lbl_title.Text = "Add a New Calendar";
+			this.lbl_title.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			// 
 			// lbl_cal_name
 			// 
@@ -145,7 +145,7 @@ namespace Calendar_Ver_1
 			this.Controls.Add(this.txt_name);
 			this.Controls.Add(this.lbl_cal_color);
 			this.Controls.Add(this.lbl_cal_name);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lbl_title);
 			this.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.MaximizeBox = false;

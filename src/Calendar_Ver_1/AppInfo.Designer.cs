@@ -9,7 +9,7 @@ namespace Calendar_Ver_1
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.label1 = new System.Windows.Forms.Label();
+			this.lbl_details = new System.Windows.Forms.Label();
 			this.lbl_info = new System.Windows.Forms.Label();
 			this.btn_accept = new System.Windows.Forms.Button();
 			this.btn_delete_app = new System.Windows.Forms.Button();
@@ -26,14 +26,14 @@ namespace Calendar_Ver_1
 			this.pic_alarm_minus = new System.Windows.Forms.PictureBox();
 			this.SuspendLayout();
 			// 
-			// label1
+			// lbl_details
 			// 
-			this.label1.BackColor = System.Drawing.Color.Transparent;
-			this.label1.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.label1.Location = new System.Drawing.Point(8, 8);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(384, 88);
-			this.label1.TabIndex = 0;
+			this.lbl_details.BackColor = System.Drawing.Color.Transparent;
+			this.lbl_details.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lbl_details.Location = new System.Drawing.Point(8, 8);
+			this.lbl_details.Name = "lbl_details";
+			this.lbl_details.Size = new System.Drawing.Size(384, 88);
+			this.lbl_details.TabIndex = 0;
 			// 
 			// lbl_info
 			// 
@@ -215,7 +215,7 @@ namespace Calendar_Ver_1
 			this.Controls.Add(this.btn_delete_app);
 			this.Controls.Add(this.btn_accept);
 			this.Controls.Add(this.lbl_info);
-			this.Controls.Add(this.label1);
+			this.Controls.Add(this.lbl_details);
 			this.Font = new System.Drawing.Font("Lucida Grande", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.MaximizeBox = false;
@@ -224,7 +224,7 @@ namespace Calendar_Ver_1
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Appointment Info";
-			this.Load += new System.EventHandler(this.OnLoad);
+			this.Load += new System.EventHandler(this.AppInfo_Load);
 			this.Paint += new System.Windows.Forms.PaintEventHandler(this.AppInfo_Paint);
 			this.ResumeLayout(false);
 

@@ -7,7 +7,7 @@ namespace Calendar_Ver_1
 {
 	public partial class AppInfo : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Label label1;
+		private System.Windows.Forms.Label lbl_details;
 		public bool delete_app = false;
 		public string name;
 		public string description;
@@ -70,7 +70,7 @@ namespace Calendar_Ver_1
 			base.Dispose( disposing );
 		}
 
-		private void OnLoad(object sender, System.EventArgs e)
+		private void AppInfo_Load(object sender, System.EventArgs e)
 		{
 	
 			set_strings();
@@ -96,13 +96,13 @@ namespace Calendar_Ver_1
 		{
 			if (name == "")
 			{
-				label1.Text = "No appointment starts that day at that hour.";
+				lbl_details.Text = "No appointment starts that day at that hour.";
 				chk_alarm.Enabled = false;
 				btn_delete_app.Enabled = false;
 			}
 			else
 			{
-				label1.Text = "Name: " + name + "\nDescription: " + description + "\nStart Hour: " + 
+				lbl_details.Text = "Name: " + name + "\nDescription: " + description + "\nStart Hour: " + 
 					start_hour
 					+ "\nEnd Hour: " + 
 					end_hour
@@ -215,7 +215,7 @@ namespace Calendar_Ver_1
 				else
 				{
 					start_hour ++;
-					start_minute = 0;;
+					start_minute = 0;
 					if (start_hour == end_hour)
 						end_minute = 30;
 				}
@@ -240,7 +240,6 @@ namespace Calendar_Ver_1
 				if (start_hour == end_hour)
 				{
 					start_minute = end_minute = 30;
-					end_minute = 30;
 				}
 			}		
 			set_strings();

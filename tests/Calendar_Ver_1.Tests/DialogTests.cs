@@ -76,7 +76,7 @@ namespace Calendar_Ver_1.Tests
 		public void AppInfo_shows_the_appointment_steps_the_alarm_and_deletes()
 		{
 			AppInfo info = open_info("Dentist");
-			Assert.Contains("Name: Dentist\nDescription: Checkup", Ui.find<Label>(info, "label1").Text);
+			Assert.Contains("Name: Dentist\nDescription: Checkup", Ui.find<Label>(info, "lbl_details").Text);
 			Assert.Equal("Start time: 09:00", Ui.find<Label>(info, "lbl_start_time").Text);
 			Assert.Equal("End time: 10:00", Ui.find<Label>(info, "lbl_end_time").Text);
 			Label alarm_time = Ui.find<Label>(info, "lbl_alarm_time");
@@ -111,7 +111,7 @@ namespace Calendar_Ver_1.Tests
 		public void AppInfo_for_an_empty_hour_says_so_and_cannot_delete()
 		{
 			AppInfo info = open_info("");
-			Assert.Equal("No appointment starts that day at that hour.", Ui.find<Label>(info, "label1").Text);
+			Assert.Equal("No appointment starts that day at that hour.", Ui.find<Label>(info, "lbl_details").Text);
 			Assert.False(Ui.find<Button>(info, "btn_delete_app").Enabled);
 			info.Close();
 		}
