@@ -25,10 +25,10 @@ days_of_week = new ArrayList();
 month = new ArrayList();
 }
         /// <summary>
-        /// Appends one new DayOfMonth per call. The dom argument is not stored, so the entry
+        /// Appends one new DayOfMonth per call. The a_day_name argument is not stored, so the entry
         /// carries no name.
         /// </summary>
-        public void set_day(string dom)
+        public void set_day(string a_day_name)
 	 {
 	days_of_week.Add(new DayOfMonth());
         }
@@ -75,7 +75,7 @@ month = new ArrayList();
 	public void set_dom(int k)
 	{dom = k;}
 
-  public int dom_get()
+  public int get_dom()
 	{return dom;}
 
 public void set_day_name(string k)
